@@ -11,11 +11,7 @@ namespace Welririx.GIS
     using System.Runtime.Serialization;
     using Welririx.Core;
     using Welririx.Core.Data;
-    using Welririx.Core.Data.Unified;
     using Welririx.Core.Business;
-    using Welririx.Core.Ys;
-    using Welririx.Core.Business.DataAnnotations;
-    using Welririx.Core.AccessControl.Business;
     using Welririx.GIS;
 
     #endregion

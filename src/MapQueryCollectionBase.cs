@@ -1,6 +1,5 @@
 using System;
 using System.CodeDom.Compiler;
-using System.Data.SqlClient;
 using System.Data.SqlTypes;
 using System.Xml.Schema;
 using System.Xml.Serialization;
@@ -8,8 +7,6 @@ using Welririx.Core;
 using Welririx.Core.Attributes;
 using Welririx.Core.Data;
 using Welririx.Core.Business;
-using Welririx.Core.Business.DataAnnotations;
-using Welririx.Core.AccessControl.Business;
 using System.Runtime.Serialization;
 namespace Welririx.GIS
 {

@@ -1,0 +1,11 @@
+namespace Welririx.GIS
+{
+    /// <summary>
+    /// How a map query finds its records.
+    /// </summary>
+    public enum QueryType
+    {
+        SQL = 1,
+        AdHocReport = 2
+    }
+}
