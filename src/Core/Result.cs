@@ -14,7 +14,7 @@ namespace Welririx.Core
         /// <summary>
         /// The outcome with nothing to report; adding to it gives a new Result.
         /// </summary>
-        public static readonly Result Success = new Result(new[] { new ResultItem(0, ResultSeverity.Success, "", null) });
+        public static readonly Result Success = new Result(new[] { new ResultItem(0, ResultSeverity.Success, "") });
 
         private Result(ResultItem[] items)
         {
@@ -25,7 +25,7 @@ namespace Welririx.Core
         /// Initializes a Result holding one message.
         /// </summary>
         public Result(long code, ResultSeverity severity, string message)
-            : this(new[] { new ResultItem(code, severity, message, null) })
+            : this(new[] { new ResultItem(code, severity, message) })
         {
         }
 
@@ -33,7 +33,7 @@ namespace Welririx.Core
         /// Initializes a Result holding one message taken from an exception.
         /// </summary>
         public Result(long code, ResultSeverity severity, Exception exception)
-            : this(new[] { new ResultItem(code, severity, exception.Message, exception) })
+            : this(new[] { new ResultItem(code, severity, exception.Message) })
         {
         }
 

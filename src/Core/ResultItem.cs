@@ -1,7 +1,5 @@
 namespace Welririx.Core
 {
-    using System;
-
     /// <summary>
     /// One message of a Result: its code, severity and text.
     /// </summary>
@@ -10,12 +8,11 @@ namespace Welririx.Core
         /// <summary>
         /// Initializes a new instance of the ResultItem class.
         /// </summary>
-        public ResultItem(long code, ResultSeverity severity, string message, Exception exception)
+        public ResultItem(long code, ResultSeverity severity, string message)
         {
             Code = code;
             Severity = severity;
             Message = message;
-            Exception = exception;
         }
 
         /// <summary>
@@ -32,10 +29,5 @@ namespace Welririx.Core
         /// The message's text.
         /// </summary>
         public string Message { get; }
-
-        /// <summary>
-        /// The exception that caused the message, if any.
-        /// </summary>
-        public Exception Exception { get; }
     }
 }

@@ -291,7 +291,7 @@ namespace Welririx.Core.Business
         }
 
         /// <summary>
-        /// Puts the default values in place, then any values the component was serialized with.
+        /// Ends the setting of the default values: puts in place the values the component was serialized with, if any.
         /// </summary>
         public virtual void SetDefaultValues()
         {
