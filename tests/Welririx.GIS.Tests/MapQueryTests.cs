@@ -137,6 +137,8 @@ namespace Welririx.GIS.Tests
                 Assert.Equal(access.AccessId, loaded.AccessItem.AccessId);
                 Assert.Equal("Welririx.GIS.MapQuery", loaded.AdHocReport.TableMoniker);
                 Assert.Equal("ADDDTTM", ((AdhocReportFilter)loaded.AdHocReportFilter).DateColumn);
+                loaded.SetDataValue("ADHOCREPORTKEY", 1);
+                Assert.Equal(1, loaded.AdHocReport.ReportKey);
 
                 loaded.AdHocReport = null;
                 loaded.AdHocReportFilter.ReportFilterKey = 1;
