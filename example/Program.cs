@@ -37,7 +37,7 @@ namespace Welririx.GIS.Example
 
                 MapQuery sqlQueries = NewQuery(user, "SQL queries", QueryType.SQL);
                 sqlQueries.SQLQuery = "SELECT MAPQUERYKEY, NAME FROM MapQuery WHERE QUERYTYPE = 1";
-                sqlQueries.SQLOrderBy = " ORDER BY NAME";
+                sqlQueries.SQLOrderBy = "ORDER BY NAME";
                 Print("Add SQL queries", sqlQueries.Add());
 
                 MapQuery everything = NewQuery(user, "Every map query", QueryType.AdHocReport);

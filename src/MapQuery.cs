@@ -337,7 +337,7 @@ namespace Welririx.GIS
 
                 if (!string.IsNullOrEmpty(SQLOrderBy))
                 {
-                    strSQL = strSQL + SQLOrderBy;
+                    strSQL = strSQL + " " + SQLOrderBy;
                 }
 
                 if (res.IsSuccess)

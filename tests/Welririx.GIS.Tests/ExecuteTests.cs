@@ -90,7 +90,7 @@ namespace Welririx.GIS.Tests
                 MapQuery query = db.Query("Dated");
                 query.AllowsDateFiltering = true;
                 query.SQLDateFilter = "WHERE ADDDTTM BETWEEN @DateFrom AND @DateTo";
-                query.SQLOrderBy = " ORDER BY NAME DESC";
+                query.SQLOrderBy = "ORDER BY NAME DESC";
                 List<IComponent> between = new List<IComponent>();
                 List<IComponent> after = new List<IComponent>();
                 List<IComponent> undated = new List<IComponent>();
