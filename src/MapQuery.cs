@@ -380,7 +380,7 @@ namespace Welririx.GIS
                                 }
                             }
                         }
-                        if (queryResult.Count == ServerApplication.SysConfig.MaximumUnPagedLookups)
+                        if (x > ServerApplication.SysConfig.MaximumUnPagedLookups)
                         {
                             res = new Result(32024, ResultSeverity.Warning, "Maximum record count exceeded");
                         }
@@ -453,7 +453,7 @@ namespace Welririx.GIS
                     }
                     queryResult.Add(comp);
                 }
-                if (queryResult.Count == ServerApplication.SysConfig.MaximumUnPagedLookups)
+                if (index > ServerApplication.SysConfig.MaximumUnPagedLookups)
                 {
                     res = new Result(32024, ResultSeverity.Warning, "Maximum record count exceeded");
                 }
