@@ -193,10 +193,10 @@ namespace Welririx.GIS
 				}
 				oResult = GetChild("Welririx.Core.AccessControl.AccessItem", "AccessItem", ref oComponent, true);
 				if (oResult[0].Code == 30)
-					((IAccessItemBase)(IAccessItem)oComponent).AccessId = _mapQueryBaseData.ACCESSID;
+					((IAccessItemBase)oComponent).AccessId = _mapQueryBaseData.ACCESSID;
 				else if (oComponent != null)
 				{
-					_mapQueryBaseData.ACCESSID = ((IAccessItemBase)(IAccessItem)oComponent).AccessId;
+					_mapQueryBaseData.ACCESSID = ((IAccessItemBase)oComponent).AccessId;
 					InternalOnPropertyChanged("ACCESSID", _mapQueryBaseData.ACCESSID);
 				}
 				return (IAccessItem)oComponent;
@@ -207,12 +207,12 @@ namespace Welririx.GIS
 
 				if( CanAutoLoad("ACCESSID") )
 					base.LoadByKey();
-				if ((value == null && _mapQueryBaseData.ACCESSID != NullDefault.IntDefault) || (value != null && _mapQueryBaseData.ACCESSID != ((IAccessItemBase)value).AccessId))
+				if ((value == null && _mapQueryBaseData.ACCESSID != NullDefault.IntDefault) || (value != null && _mapQueryBaseData.ACCESSID != value.AccessId))
 				{
 					_mapQueryBaseData.SetDirty("ACCESSID");
 					bDirty = true;
 				}
-				if (value == null || (((IAccessItemBase)value).AccessId == 0))
+				if (value == null || (value.AccessId == 0))
 				{
 					RemoveChild("Welririx.Core.AccessControl.AccessItem", "AccessItem");
 					_mapQueryBaseData.ACCESSID = 1;
@@ -220,7 +220,7 @@ namespace Welririx.GIS
 				else
 				{
 					SetChild("Welririx.Core.AccessControl.AccessItem", "AccessItem", value);
-					_mapQueryBaseData.ACCESSID = ((IAccessItemBase)value).AccessId;
+					_mapQueryBaseData.ACCESSID = value.AccessId;
 				}
 				_mapQueryBaseData.SetNotNull("ACCESSID");
 				if(bDirty)
@@ -255,10 +255,10 @@ namespace Welririx.GIS
 				}
 				oResult = GetChild("Welririx.Core.Reporting.AdhocReport", "AdHocReport", ref oComponent, true);
 				if (oResult[0].Code == 30)
-					((IAdhocReportBase)(IAdhocReport)oComponent).ReportKey = _mapQueryBaseData.ADHOCREPORTKEY;
+					((IAdhocReportBase)oComponent).ReportKey = _mapQueryBaseData.ADHOCREPORTKEY;
 				else if (oComponent != null)
 				{
-					_mapQueryBaseData.ADHOCREPORTKEY = ((IAdhocReportBase)(IAdhocReport)oComponent).ReportKey;
+					_mapQueryBaseData.ADHOCREPORTKEY = ((IAdhocReportBase)oComponent).ReportKey;
 					InternalOnPropertyChanged("ADHOCREPORTKEY", _mapQueryBaseData.ADHOCREPORTKEY);
 				}
 				return (IAdhocReport)oComponent;
@@ -269,12 +269,12 @@ namespace Welririx.GIS
 
 				if( CanAutoLoad("ADHOCREPORTKEY") )
 					base.LoadByKey();
-				if ((value == null && _mapQueryBaseData.ADHOCREPORTKEY != NullDefault.IntDefault) || (value != null && _mapQueryBaseData.ADHOCREPORTKEY != ((IAdhocReportBase)value).ReportKey))
+				if ((value == null && _mapQueryBaseData.ADHOCREPORTKEY != NullDefault.IntDefault) || (value != null && _mapQueryBaseData.ADHOCREPORTKEY != value.ReportKey))
 				{
 					_mapQueryBaseData.SetDirty("ADHOCREPORTKEY");
 					bDirty = true;
 				}
-				if (value == null || (((IAdhocReportBase)value).ReportKey == 0))
+				if (value == null || (value.ReportKey == 0))
 				{
 					RemoveChild("Welririx.Core.Reporting.AdhocReport", "AdHocReport");
 					_mapQueryBaseData.ADHOCREPORTKEY = 1;
@@ -282,7 +282,7 @@ namespace Welririx.GIS
 				else
 				{
 					SetChild("Welririx.Core.Reporting.AdhocReport", "AdHocReport", value);
-					_mapQueryBaseData.ADHOCREPORTKEY = ((IAdhocReportBase)value).ReportKey;
+					_mapQueryBaseData.ADHOCREPORTKEY = value.ReportKey;
 				}
 				_mapQueryBaseData.SetNotNull("ADHOCREPORTKEY");
 				if(bDirty)
@@ -317,10 +317,10 @@ namespace Welririx.GIS
 				}
 				oResult = GetChild("Welririx.Core.Reporting.AdhocReportFilter", "AdHocReportFilter", ref oComponent, true);
 				if (oResult[0].Code == 30)
-					((IAdhocReportFilterBase)(IAdhocReportFilter)oComponent).ReportFilterKey = _mapQueryBaseData.REPORTFILTERKEY;
+					((IAdhocReportFilterBase)oComponent).ReportFilterKey = _mapQueryBaseData.REPORTFILTERKEY;
 				else if (oComponent != null)
 				{
-					_mapQueryBaseData.REPORTFILTERKEY = ((IAdhocReportFilterBase)(IAdhocReportFilter)oComponent).ReportFilterKey;
+					_mapQueryBaseData.REPORTFILTERKEY = ((IAdhocReportFilterBase)oComponent).ReportFilterKey;
 					InternalOnPropertyChanged("REPORTFILTERKEY", _mapQueryBaseData.REPORTFILTERKEY);
 				}
 				return (IAdhocReportFilter)oComponent;
@@ -331,12 +331,12 @@ namespace Welririx.GIS
 
 				if( CanAutoLoad("REPORTFILTERKEY") )
 					base.LoadByKey();
-				if ((value == null && _mapQueryBaseData.REPORTFILTERKEY != NullDefault.IntDefault) || (value != null && _mapQueryBaseData.REPORTFILTERKEY != ((IAdhocReportFilterBase)value).ReportFilterKey))
+				if ((value == null && _mapQueryBaseData.REPORTFILTERKEY != NullDefault.IntDefault) || (value != null && _mapQueryBaseData.REPORTFILTERKEY != value.ReportFilterKey))
 				{
 					_mapQueryBaseData.SetDirty("REPORTFILTERKEY");
 					bDirty = true;
 				}
-				if (value == null || (((IAdhocReportFilterBase)value).ReportFilterKey == 0))
+				if (value == null || (value.ReportFilterKey == 0))
 				{
 					RemoveChild("Welririx.Core.Reporting.AdhocReportFilter", "AdHocReportFilter");
 					_mapQueryBaseData.REPORTFILTERKEY = 1;
@@ -344,7 +344,7 @@ namespace Welririx.GIS
 				else
 				{
 					SetChild("Welririx.Core.Reporting.AdhocReportFilter", "AdHocReportFilter", value);
-					_mapQueryBaseData.REPORTFILTERKEY = ((IAdhocReportFilterBase)value).ReportFilterKey;
+					_mapQueryBaseData.REPORTFILTERKEY = value.ReportFilterKey;
 				}
 				_mapQueryBaseData.SetNotNull("REPORTFILTERKEY");
 				if(bDirty)
@@ -389,7 +389,7 @@ namespace Welririx.GIS
 				else
 				{
 					_mapQueryBaseData.SetNotNull("DATEFILTERFLAG");
-					_mapQueryBaseData.DATEFILTERFLAG = (bool)value ? "Y" : "N";
+					_mapQueryBaseData.DATEFILTERFLAG = value ? "Y" : "N";
 				}
 				if(bDirty)
 					InternalOnPropertyChanged("DATEFILTERFLAG", _mapQueryBaseData.DATEFILTERFLAG);
@@ -433,7 +433,7 @@ namespace Welririx.GIS
 				else
 				{
 					_mapQueryBaseData.SetNotNull("DESCRIPTION");
-					_mapQueryBaseData.DESCRIPTION = (string)value;
+					_mapQueryBaseData.DESCRIPTION = value;
 				}
 				if(bDirty)
 					InternalOnPropertyChanged("DESCRIPTION", _mapQueryBaseData.DESCRIPTION);
@@ -477,7 +477,7 @@ namespace Welririx.GIS
 				else
 				{
 					_mapQueryBaseData.SetNotNull("SYSTEMFLAG");
-					_mapQueryBaseData.SYSTEMFLAG = (bool)value ? "Y" : "N";
+					_mapQueryBaseData.SYSTEMFLAG = value ? "Y" : "N";
 				}
 				if(bDirty)
 					InternalOnPropertyChanged("SYSTEMFLAG", _mapQueryBaseData.SYSTEMFLAG);
@@ -522,7 +522,7 @@ namespace Welririx.GIS
 				else
 				{
 					_mapQueryBaseData.SetNotNull("MAPQUERYKEY");
-					_mapQueryBaseData.MAPQUERYKEY = (int)value;
+					_mapQueryBaseData.MAPQUERYKEY = value;
 				}
 				if(bDirty)
 					NotifyParent();
@@ -568,7 +568,7 @@ namespace Welririx.GIS
 				else
 				{
 					_mapQueryBaseData.SetNotNull("MAPSYMBOL");
-					_mapQueryBaseData.MAPSYMBOL = (string)value;
+					_mapQueryBaseData.MAPSYMBOL = value;
 				}
 				if(bDirty)
 					InternalOnPropertyChanged("MAPSYMBOL", _mapQueryBaseData.MAPSYMBOL);
@@ -612,7 +612,7 @@ namespace Welririx.GIS
 				else
 				{
 					_mapQueryBaseData.SetNotNull("MONIKER");
-					_mapQueryBaseData.MONIKER = (string)value;
+					_mapQueryBaseData.MONIKER = value;
 				}
 				if(bDirty)
 					InternalOnPropertyChanged("MONIKER", _mapQueryBaseData.MONIKER);
@@ -659,7 +659,7 @@ namespace Welririx.GIS
 				else
 				{
 					_mapQueryBaseData.SetNotNull("NAME");
-					_mapQueryBaseData.NAME = (string)value;
+					_mapQueryBaseData.NAME = value;
 				}
 				if(bDirty)
 					InternalOnPropertyChanged("NAME", _mapQueryBaseData.NAME);
@@ -747,7 +747,7 @@ namespace Welririx.GIS
 				else
 				{
 					_mapQueryBaseData.SetNotNull("SQLDATEFILTER");
-					_mapQueryBaseData.SQLDATEFILTER = (string)value;
+					_mapQueryBaseData.SQLDATEFILTER = value;
 				}
 				if(bDirty)
 					InternalOnPropertyChanged("SQLDATEFILTER", _mapQueryBaseData.SQLDATEFILTER);
@@ -791,7 +791,7 @@ namespace Welririx.GIS
 				else
 				{
 					_mapQueryBaseData.SetNotNull("SQLORDERBY");
-					_mapQueryBaseData.SQLORDERBY = (string)value;
+					_mapQueryBaseData.SQLORDERBY = value;
 				}
 				if(bDirty)
 					InternalOnPropertyChanged("SQLORDERBY", _mapQueryBaseData.SQLORDERBY);
@@ -835,7 +835,7 @@ namespace Welririx.GIS
 				else
 				{
 					_mapQueryBaseData.SetNotNull("SQLQUERY");
-					_mapQueryBaseData.SQLQUERY = (string)value;
+					_mapQueryBaseData.SQLQUERY = value;
 				}
 				if(bDirty)
 					InternalOnPropertyChanged("SQLQUERY", _mapQueryBaseData.SQLQUERY);
@@ -879,7 +879,7 @@ namespace Welririx.GIS
 				else
 				{
 					_mapQueryBaseData.SetNotNull("SYSTEMLICENSE");
-					_mapQueryBaseData.SYSTEMLICENSE = (string)value;
+					_mapQueryBaseData.SYSTEMLICENSE = value;
 				}
 				if(bDirty)
 					InternalOnPropertyChanged("SYSTEMLICENSE", _mapQueryBaseData.SYSTEMLICENSE);
