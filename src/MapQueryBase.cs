@@ -951,7 +951,6 @@ namespace Welririx.GIS
 		protected override Result CheckAllRequired()
 		{
 			Result oResult = Result.Success;
-			Result oVerifyResult = Result.Success;
 
 			oResult = base.CheckAllRequired();
 
@@ -1499,7 +1498,6 @@ namespace Welririx.GIS
 		protected override Result GetTheSchemaTable(out SchemaTable oTable)
 		{
 			Result oReturnValue = Result.Success;
-			oTable = null;
 			oReturnValue = GetSchemaTable(out oTable);
 			if (oReturnValue.IsSuccess)
 				oReturnValue = AppendParentClassColumnsToSchema(ref oTable);

@@ -262,7 +262,6 @@ namespace Welririx.GIS
         #region GetTheSchemaTable
         protected override Result GetTheSchemaTable(out SchemaTable oTable)
 		{
-			oTable = null;
 			return GetSchemaTable(out oTable);
 		}//end GetSchemaTable
         #endregion // GetTheSchemaTable
