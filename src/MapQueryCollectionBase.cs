@@ -379,7 +379,7 @@ namespace Welririx.GIS
             _mapQueryBaseData.MODDTTM = NullDefault.DateTimeDefault;
             _mapQueryBaseData.MONIKER = NullDefault.StringDefault;
             _mapQueryBaseData.NAME = @" ";
-            _mapQueryBaseData.QUERYTYPE = (int)1;
+            _mapQueryBaseData.QUERYTYPE = (int)QueryType.SQL;
             _mapQueryBaseData.REPORTFILTERKEY = NullDefault.IntDefault;
             _mapQueryBaseData.SQLDATEFILTER = NullDefault.StringDefault;
             _mapQueryBaseData.SQLORDERBY = NullDefault.StringDefault;
