@@ -214,11 +214,11 @@ namespace Welririx.GIS
         {
             bool result = false;
             //Any characters before the "From" clause
-            int PosOfSelects = SQLQuery.IndexOf(primaryKey, 0, StringComparison.CurrentCultureIgnoreCase);
-            if (PosOfSelects != -1)//Keys must be present
+            int primaryKeyPosition = SQLQuery.IndexOf(primaryKey, 0, StringComparison.CurrentCultureIgnoreCase);
+            if (primaryKeyPosition != -1)//Keys must be present
             {
-                int PosOfFrom = SQLQuery.IndexOf("FROM", 0, StringComparison.CurrentCultureIgnoreCase);
-                if (PosOfSelects < PosOfFrom)
+                int fromPosition = SQLQuery.IndexOf("FROM", 0, StringComparison.CurrentCultureIgnoreCase);
+                if (primaryKeyPosition < fromPosition)
                 {
                     result = true;
                 }
