@@ -12,7 +12,6 @@ namespace Welririx.GIS
     using Welririx.Core;
     using Welririx.Core.Data;
     using Welririx.Core.Business;
-    using Welririx.GIS;
 
     #endregion
 
